@@ -1,0 +1,7 @@
+namespace IxvoLio.Abp.Todo.Localization
+{
+    public class TodoResource
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+using Volo.Abp.Modularity;
+
+namespace IxvoLio.Abp.Todo
+{
+    public class TodoDomainSharedModule : AbpModule
+    {
+
+    }
+}
