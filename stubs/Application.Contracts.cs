@@ -1,5 +1,4 @@
-// Stand-in for Volo.Abp.Ddd.Application.Contracts: DTO bases, service interfaces and the module.
-using Volo.Abp.Application.Dtos;
+// Stand-in for Volo.Abp.Ddd.Application.Contracts.
 using Volo.Abp.Modularity;
 
 namespace Volo.Abp.Application
@@ -19,11 +18,7 @@ namespace Volo.Abp.Application.Dtos
         public string Sorting { get; set; }
     }
 
-    public class PagedResultDto<T>(long totalCount, IReadOnlyList<T> items)
-    {
-        public long TotalCount { get; } = totalCount;
-        public IReadOnlyList<T> Items { get; } = items;
-    }
+    public record PagedResultDto<T>(long TotalCount, List<T> Items);
 
     public class FullAuditedEntityDto<TKey>
     {
@@ -45,7 +40,7 @@ namespace Volo.Abp.Application.Services
 
     }
 
-    public interface ICrudAppService<TEntityDto, in TKey, in TGetListInput, in TCreateInput, in TUpdateInput> : IApplicationService
+    public interface ICrudAppService<TEntityDto, TKey, TGetListInput, TCreateInput, TUpdateInput> : IApplicationService
     {
         Task<TEntityDto> GetAsync(TKey id);
         Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input);

@@ -1,5 +1,4 @@
-// Stand-in for Volo.Abp.Authorization: the module and permission definitions.
-using Volo.Abp.DependencyInjection;
+// Stand-in for Volo.Abp.Authorization.
 using Volo.Abp.Localization;
 using Volo.Abp.Modularity;
 
@@ -9,16 +8,17 @@ namespace Volo.Abp.Authorization
     {
 
     }
+
+    public class AbpAuthorizationException(int httpStatusCode) : Exception, IHasHttpStatusCode
+    {
+        public int HttpStatusCode => httpStatusCode;
+    }
 }
 
 namespace Volo.Abp.Authorization.Permissions
 {
-    public interface IPermissionDefinitionProvider
-    {
-        void Define(IPermissionDefinitionContext context);
-    }
-
-    public abstract class PermissionDefinitionProvider : IPermissionDefinitionProvider, ITransientDependency
+    [ExposeServices(typeof(PermissionDefinitionProvider))]
+    public abstract class PermissionDefinitionProvider : ITransientDependency
     {
         public abstract void Define(IPermissionDefinitionContext context);
     }
@@ -28,24 +28,27 @@ namespace Volo.Abp.Authorization.Permissions
         PermissionGroupDefinition AddGroup(string name, LocalizableString displayName);
     }
 
-    public class PermissionDefinitionContext : IPermissionDefinitionContext
+    public class PermissionDefinitionContext : Dictionary<string, PermissionGroupDefinition>, IPermissionDefinitionContext
     {
-        public List<PermissionGroupDefinition> Groups { get; } = [];
-
-        public PermissionGroupDefinition AddGroup(string name, LocalizableString displayName)
-        {
-            var group = new PermissionGroupDefinition(name, displayName);
-            Groups.Add(group);
-            return group;
-        }
+        public PermissionGroupDefinition AddGroup(string name, LocalizableString displayName) => this[name] = [];
     }
 
-    public class PermissionGroupDefinition(string name, LocalizableString displayName)
+    // The names of the group's permissions.
+    public class PermissionGroupDefinition : List<string>
     {
-        public string Name { get; } = name;
-        public LocalizableString DisplayName { get; } = displayName;
-        public Dictionary<string, LocalizableString> Permissions { get; } = [];
+        public void AddPermission(string name, LocalizableString displayName) => Add(name);
+    }
 
-        public void AddPermission(string name, LocalizableString displayName) => Permissions.Add(name, displayName);
+    public class PermissionChecker(IEnumerable<PermissionDefinitionProvider> providers, CurrentUser currentUser) : ITransientDependency
+    {
+        public void Check(string name)
+        {
+            var context = new PermissionDefinitionContext();
+            providers.ToList().ForEach(provider => provider.Define(context));
+            if (!context.Values.Any(g => g.Contains(name)) || currentUser.User?.Permissions?.Contains(name) != true)
+            {
+                throw new AbpAuthorizationException(currentUser.User == null ? 401 : 403);
+            }
+        }
     }
 }

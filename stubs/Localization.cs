@@ -1,11 +1,8 @@
-// Stand-in for Volo.Abp.Localization: keeps a resource and a name; nothing displays it, so no texts ship.
+// Stand-in for Volo.Abp.Localization; no texts ship, nothing shows them.
 namespace Volo.Abp.Localization
 {
-    public class LocalizableString(Type resourceType, string name)
+    public record LocalizableString(Type ResourceType, string Name)
     {
-        public Type ResourceType { get; } = resourceType;
-        public string Name { get; } = name;
-
         public static LocalizableString Create<TResource>(string name) => new(typeof(TResource), name);
     }
 }
