@@ -11,7 +11,7 @@ namespace IxvoLio.Abp.Todo
         where TEntity : FullAuditedAggregateRoot<Guid>
         where TGetListInput : PagedAndSortedResultRequestDto
     {
-        // The filters that every list shares; @0 is the list input.
+        // Filters of every list; @0 is its input.
         protected const string FlagAndDates =
             "(@0.Flag == null || Flag == @0.Flag) && (@0.StartOn == null || CreationTime >= @0.StartOn) && (@0.EndOn == null || CreationTime <= @0.EndOn)";
 

@@ -6,7 +6,7 @@ namespace Volo.Abp.Domain.Entities
         public int HttpStatusCode => 404;
     }
 
-    // Id, the audit fields and IsDeleted, as the DTO has them.
+    // The same fields as the DTO.
     public abstract class FullAuditedAggregateRoot<TKey> : FullAuditedEntityDto<TKey>
     {
 
