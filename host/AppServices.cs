@@ -15,7 +15,7 @@ namespace IxvoLio.Abp.Todo
         protected const string FlagAndDates =
             "(@0.Flag == null || Flag == @0.Flag) && (@0.StartOn == null || CreationTime >= @0.StartOn) && (@0.EndOn == null || CreationTime <= @0.EndOn)";
 
-        protected (string, string) NamesOf(Guid userId) => (CurrentUser.Find(userId)?.UserName, CurrentUser.Find(userId)?.Name);
+        protected (string, string) NamesOf(Guid userId) => CurrentUser.Find(userId) is { } user ? (user.UserName, user.Name) : default;
     }
 
     [Route("api/app/instance")]

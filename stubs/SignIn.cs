@@ -6,7 +6,7 @@ namespace Volo.Abp.Users
 {
     public record UserData(Guid Id, string UserName, string Name, string[] Permissions = null);
 
-    public class CurrentUser(IConfiguration configuration, IHttpContextAccessor httpContextAccessor) : ITransientDependency
+    public class CurrentUser(IConfiguration configuration, IHttpContextAccessor httpContextAccessor) : IScopedDependency
     {
         public List<UserData> Users { get; } = configuration.GetSection("Users").Get<List<UserData>>();
 
