@@ -20,7 +20,7 @@ namespace IxvoLio.Abp.Todo
 
     [Route("api/app/instance")]
     public class InstanceAppService(IServiceProvider services)
-        : TodoCrudAppService<Instance, InstanceDto, InstanceListDto, CreateInstanceDto, UpdateInstanceDto>(services), IInstanceAppService
+        : TodoCrudAppService<Instance, InstanceDto, InstanceListDto, CreateInstanceDto, UpdateInstanceDto>(services)
     {
         protected override Instance MapToEntity(CreateInstanceDto input)
         {
@@ -75,5 +75,20 @@ namespace IxvoLio.Abp.Todo
         : TodoItemAppService<ToRead, ToReadDto, ToReadListDto, CreateToReadDto, UpdateToReadDto>(services), IToReadAppService
     {
 
+    }
+
+    [Controller]
+    [Route("api/app/my-todo")]
+    public class MyTodoAppService(InstanceAppService instances, ToTaskAppService tasks, ToReadAppService notices, CurrentUser currentUser)
+        : IMyTodoAppService
+    {
+        [HttpGet("my-instance-list")]
+        public Task<PagedResultDto<InstanceDto>> GetMyInstanceListAsync(InstanceListDto input) => instances.GetListAsync(input, e => e.From == currentUser.Id);
+
+        [HttpGet("my-to-task-list")]
+        public Task<PagedResultDto<ToTaskDto>> GetMyToTaskListAsync(ToTaskListDto input) => tasks.GetListAsync(input, e => e.To == currentUser.Id);
+
+        [HttpGet("my-to-read-list")]
+        public Task<PagedResultDto<ToReadDto>> GetMyToReadListAsync(ToReadListDto input) => notices.GetListAsync(input, e => e.To == currentUser.Id);
     }
 }

@@ -10,8 +10,6 @@ namespace IxvoLio.Abp.Todo
         public string H5Url { get; set; }
         public int Flag { get; set; }
         public int Result { get; set; }
-        public string ProviderName { get; set; }
-        public string ProviderKey { get; set; }
         public Guid From { get; set; }
         public string FromUserName { get; set; }
         public string FromName { get; set; }

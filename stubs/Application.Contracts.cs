@@ -28,8 +28,6 @@ namespace Volo.Abp.Application.Dtos
         public DateTime? LastModificationTime { get; set; }
         public Guid? LastModifierId { get; set; }
         public bool IsDeleted { get; set; }
-        public Guid? DeleterId { get; set; }
-        public DateTime? DeletionTime { get; set; }
     }
 }
 

@@ -23,7 +23,8 @@ namespace Volo.Abp.Application.Services
         [HttpGet]
         public virtual Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input) => GetListAsync(input, e => true);
 
-        protected async Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input, Expression<Func<TEntity, bool>> predicate)
+        [NonAction]
+        public async Task<PagedResultDto<TEntityDto>> GetListAsync(TGetListInput input, Expression<Func<TEntity, bool>> predicate)
         {
             CheckPolicy(getListPolicyName);
             var query = CreateFilteredQuery(input).Where(e => !e.IsDeleted).Where(predicate);
@@ -53,7 +54,7 @@ namespace Volo.Abp.Application.Services
         public virtual async Task DeleteAsync(TKey id)
         {
             var entity = await GetEntityAsync(id, deletePolicyName);
-            (entity.IsDeleted, entity.DeletionTime, entity.DeleterId) = (true, DateTime.Now, CurrentUser.Id);
+            entity.IsDeleted = true;
             await DbContext.SaveChangesAsync();
         }
 

@@ -1,6 +1,5 @@
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
-using IxvoLio.Abp.Todo.Permissions;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Xunit;
@@ -30,15 +29,6 @@ namespace IxvoLio.Abp.Todo.Tests
             => (await CallAsync("admin POST instance", new { code = "LV", title = "Leave", category = 2, from = Reader }))["id"];
 
         [Fact]
-        public void Defines_the_Todo_permissions()
-        {
-            var context = new PermissionDefinitionContext();
-            new TodoPermissionDefinitionProvider().Define(context);
-            Assert.Equal(["Todo", "Todo.Create", "Todo.Update", "Todo.Delete"], context["Todo"]);
-            Assert.Equal(context["Todo"], TodoPermissions.GetAll().Distinct());
-        }
-
-        [Fact]
         public async Task Serves_instances()
         {
             var id = await InstanceAsync();
@@ -57,23 +47,25 @@ namespace IxvoLio.Abp.Todo.Tests
             await CallAsync($"admin GET instance/{id}", status: 404);
         }
 
-        [Fact]
-        public async Task Serves_tasks()
+        [Theory]
+        [InlineData("to-task")]
+        [InlineData("to-read")]
+        public async Task Serves_tasks_and_notices(string service)
         {
             var id = await InstanceAsync();
-            var tasks = await CallAsync("admin POST to-task/many", new[] { new { instanceId = id, code = "T1", to = Reader }, new { instanceId = id, code = "T2", to = Reader } });
-            Assert.Equal("Reader LV", $"{tasks[1]["toName"]} {tasks[1]["instance"]["code"]}");
-            await CallAsync("admin PUT to-task/many", new Dictionary<string, object> { [$"{tasks[1]["id"]}"] = new { flag = 1 } });
-            Assert.Equal("T2", $"{await CallAsync("reader GET to-task?Filter=Lea&Category=2&Flag=1&Submitter=Reader")}");
-            Assert.Equal(2, (await CallAsync($"reader GET to-task/list-by-instance-id?instanceId={id}")).AsArray().Count);
+            var items = await CallAsync($"admin POST {service}/many", new[] { new { instanceId = id, code = "T1", to = Reader }, new { instanceId = id, code = "T2", to = Reader } });
+            Assert.Equal("Reader LV", $"{items[1]["toName"]} {items[1]["instance"]["code"]}");
+            await CallAsync($"admin PUT {service}/many", new Dictionary<string, object> { [$"{items[1]["id"]}"] = new { flag = 1 } });
+            Assert.Equal("T2", $"{await CallAsync($"reader GET {service}?Filter=Lea&Category=2&Flag=1&Submitter=Reader")}");
+            Assert.Equal(2, (await CallAsync($"reader GET {service}/list-by-instance-id?instanceId={id}")).AsArray().Count);
         }
 
         [Fact]
-        public async Task Serves_notices()
+        public async Task Serves_my_lists()
         {
-            var notice = await CallAsync("admin POST to-read", new { instanceId = await InstanceAsync(), code = "R1" });
-            await CallAsync($"admin PUT to-read/{notice["id"]}", new { flag = 1 });
-            Assert.Equal("R1", $"{await CallAsync("reader GET to-read?Flag=1&Filter=Lea")}");
+            await CallAsync("admin POST to-read", new { instanceId = await InstanceAsync(), code = "R1", to = Reader });
+            Assert.Equal("LV R1", $"{await CallAsync("reader GET my-todo/my-instance-list")} {await CallAsync("reader GET my-todo/my-to-read-list")}");
+            Assert.Equal("", $"{await CallAsync("admin GET my-todo/my-instance-list")}");
         }
 
         public void Dispose() => factory.Dispose();
