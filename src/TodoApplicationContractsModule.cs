@@ -1,7 +1,6 @@
 using Volo.Abp.Application;
 using Volo.Abp.Authorization;
 using Volo.Abp.Modularity;
-using IxvoLio.Abp.Todo;
 
 namespace IxvoLio.Abp.Todo
 {
